@@ -82,7 +82,7 @@ public class planes : MonoBehaviour {
 		{
 			// We verify whether the light buttons are being pressed
 
-			if (Input.GetKeyDown(KeyCode.Alpha4))
+			if (Input.GetKeyDown(KeyCode.Alpha4) && !pl4.activeSelf)
 			{
 				// Activates the light and updates the visual representation (i) of the number pressed
 				pl4.SetActive(true);
@@ -93,21 +93,21 @@ public class planes : MonoBehaviour {
 				lights++;
 			}
 
-			if (Input.GetKeyDown(KeyCode.Alpha3))
+			if (Input.GetKeyDown(KeyCode.Alpha3) && !pl3.activeSelf)
 			{
 				// Activates the light and updates the visual representation (i) of the number pressed
 				pl3.SetActive(true);
 				i += 2;
 				lights++;
 			}
-			if (Input.GetKeyDown(KeyCode.Alpha1))
+			if (Input.GetKeyDown(KeyCode.Alpha1) && !pl1.activeSelf)
 			{
 				// Activates the light and updates the visual representation (i) of the number pressed
 				pl1.SetActive(true);
 				i += 4;
 				lights++;
 			}
-			if (Input.GetKeyDown(KeyCode.Alpha2))
+			if (Input.GetKeyDown(KeyCode.Alpha2) && !pl2.activeSelf)
 			{
 				// Activates the light and updates the visual representation (i) of the number pressed
 				pl2.SetActive(true);
@@ -177,12 +177,12 @@ public class planes : MonoBehaviour {
 		if (Input.GetKeyDown(KeyCode.V))
 		{
 			// The place flags must be reset here so that the next steering phase rebuilds the copy
-			// positions and cell tables from the new cube position. The move flags are not
-			// cleared.
+			// positions and cell tables from the new cube position.
 			place1 = place2 = place3 = place4 = true;
 			// This must run before flagshadow returns to 0 because it reads the move flags to
-			// decide where the cube lands.
+			// decide where the cube lands; they are cleared after it, so no copy stays selected.
 			getplayerback();
+			move1 = move2 = move3 = move4 = false;
 			flagshadow = 0;
 		}
 	}

@@ -107,6 +107,11 @@ public class GameTests
         Play("Alpha4", "C", "Alpha4", "RightArrow", "V");
         Assert.Equal(new Vector3(-0.5f, 0.5f, -1), At("Player"));
         Assert.DoesNotContain(Engine.Objects, o => o.name.StartsWith("ss") && o.activeSelf);
+
+        // The next round's V, with copy 4 unlit and none selected, leaves the player where it rolled.
+        Hold("UpArrow", RollFrames);
+        Play("Alpha0", "Alpha3", "C", "V");
+        Assert.Equal(new Vector3(-0.5f, 0.5f, 0), At("Player"));
     }
 
     [Fact]
@@ -169,6 +174,10 @@ public class GameTests
         Load(1);
         Play("Alpha4", "Alpha2", "C", "");
         Assert.True(Get("ss4").activeSelf && Get("ss2").activeSelf);
+
+        Load(1);
+        Play("Alpha4", "", "Alpha4", "C", "");
+        Assert.True(Get("ss4").activeSelf && !Get("ss3").activeSelf);
 
         Load(1);
         Play("Alpha1", "C", "");
