@@ -501,7 +501,7 @@ public class planes : MonoBehaviour {
 		Rend[j - 1].sharedMaterial = materials[1];
 
 		// We have to verify whether the collision of the cube and shadowsoul happened
-		Vector3 dir = new Vector3(0, 0, 0);
+		Vector3 dir = Vector3.zero;
 		// Only one direction is used per frame. If several keys go down in the same frame, the
 		// last test that matches wins, in this order: down, up, left, right, W, S.
 		if (Input.GetKeyDown(KeyCode.DownArrow))
