@@ -531,11 +531,9 @@ public class planes : MonoBehaviour {
 
 		// With no key pressed, dir stays zero and normalizes to zero. The target is then the
 		// copy's current cell, so the step adds nothing.
-		Vector3 aux = dir.normalized;
-
 		// If it is true, the shadowsoul can be moved
 		if (condition(ss, dir))
-			ss.transform.position += aux / 2;
+			ss.transform.position += dir.normalized / 2;
 
 	}
 
